@@ -1,0 +1,12 @@
+// Stand-in for Unity's Vector3.
+namespace UnityEngine
+{
+	public struct Vector3
+	{
+		public float x, y, z;
+
+		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
+
+		public override string ToString() { return $"({x:F2}, {y:F2}, {z:F2})"; }
+	}
+}
