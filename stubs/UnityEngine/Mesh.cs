@@ -39,10 +39,11 @@ namespace UnityEngine
 			{
 				Vector3 a = _vertices[_triangles[t]], b = _vertices[_triangles[t + 1]], c = _vertices[_triangles[t + 2]];
 				float ux = b.x - a.x, uy = b.y - a.y, uz = b.z - a.z, vx = c.x - a.x, vy = c.y - a.y, vz = c.z - a.z;
+				var n = new Vector3(uy * vz - uz * vy, uz * vx - ux * vz, ux * vy - uy * vx);
 				for (int k = t; k < t + 3; k++)
 				{
 					Vector3 s = sums[_triangles[k]];
-					sums[_triangles[k]] = new Vector3(s.x + uy * vz - uz * vy, s.y + uz * vx - ux * vz, s.z + ux * vy - uy * vx);
+					sums[_triangles[k]] = new Vector3(s.x + n.x, s.y + n.y, s.z + n.z);
 				}
 			}
 			for (int i = 0; i < sums.Length; i++)
