@@ -19,8 +19,7 @@ combined.Combine(new[]
 	new MeshTransform { Mesh = triangle, LocalToWorld = Matrix4x4.Translate(new Vector3(2, 0, 0)) },
 }, args.Contains("merge"), true);
 
-var vertices = combined.vertices;
-var normals = combined.normals;
-for (int i = 0; i < vertices.Length; i++) { Console.WriteLine($"{vertices[i]} normal {normals[i]}"); }
+Console.WriteLine("vertices: " + string.Join(", ", combined.vertices));
+Console.WriteLine("normals: " + string.Join(", ", combined.normals));
 Console.WriteLine("triangles: " + string.Join(", ", combined.triangles));
-Console.WriteLine("uv: " + combined.uv.Length);
+Console.WriteLine("uv: " + combined.uv.Length + ", uv2: " + combined.uv2.Length);

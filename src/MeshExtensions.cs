@@ -51,13 +51,13 @@ namespace ch.zentafen.Combine
 				OffsetTriangles(_triangels, offset);
 
 				AddRange(vertices, _vertices);
-				AddRange(normals, _normals);
-				AddRange(tangents, _tangents);
-				AddRange(uv1, _uv1);
-				AddRange(uv2, _uv2);
-				AddRange(uv3, _uv3);
-				AddRange(uv4, _uv4);
-				AddRange(colors, _colors);
+				AddRange(normals, _normals, vertices.Count);
+				AddRange(tangents, _tangents, vertices.Count);
+				AddRange(uv1, _uv1, vertices.Count);
+				AddRange(uv2, _uv2, vertices.Count);
+				AddRange(uv3, _uv3, vertices.Count);
+				AddRange(uv4, _uv4, vertices.Count);
+				AddRange(colors, _colors, vertices.Count);
 
 				AddRange(triangels, _triangels);
 
@@ -87,10 +87,12 @@ namespace ch.zentafen.Combine
 			mesh.RecalculateNormals();
 		}
 
-		private static void AddRange<T>(List<T> target, IList<T> source)
+		private static void AddRange<T>(List<T> target, IList<T> source, int count = 0)
 		{
 			// A null list is skipped without error.
 			if (target == null || source == null) { return; }
+			// Where some mesh has the list, the others get defaults, up to count.
+			for (int i = target.Count + source.Count; i > 0 && i < count; i++) { target.Add(default(T)); }
 			target.AddRange(source);
 		}
 

@@ -18,13 +18,12 @@ public class CombineTests
 	public void CombinePlacesShiftsAndRecomputesNormals()
 	{
 		var first = new Mesh { normals = Corners, uv = Uv };
-		var second = new Mesh { uv = new[] { new Vector2(7, 8), new Vector2(9, 0), new Vector2(1, 1) } };
 		var mesh = new Mesh();
-		mesh.Combine(new[] { Part(first, new[] { 0, 1, 2 }, 0), Part(second, new[] { 0, 2, 1 }, 5) }, false, true);
+		mesh.Combine(new[] { Part(first, new[] { 0, 1, 2 }, 0), Part(new Mesh(), new[] { 0, 2, 1 }, 5) }, false, true);
 
 		Assert.Equal(new[] { Corners[0], Corners[1], Corners[2], new Vector3(0, 0, 5), new Vector3(1, 0, 5), new Vector3(0, 1, 5) }, mesh.vertices);
 		Assert.Equal(new[] { 0, 1, 2, 3, 5, 4 }, mesh.triangles);
-		Assert.Equal(new[] { Uv[0], Uv[1], Uv[2], new Vector2(7, 8), new Vector2(9, 0), new Vector2(1, 1) }, mesh.uv);
+		Assert.Equal(new[] { Uv[0], Uv[1], Uv[2], default, default, default }, mesh.uv);
 		Vector3 up = new Vector3(0, 0, 1), down = new Vector3(0, 0, -1);
 		Assert.Equal(new[] { up, up, up, down, down, down }, mesh.normals);
 	}
@@ -34,10 +33,11 @@ public class CombineTests
 	{
 		var parts = new[] { Part(new Mesh(), new[] { 0, 1, 2 }, 0), Part(new Mesh { uv2 = Uv }, new[] { 0, 1, 2 }, 1) };
 		var mesh = new Mesh();
-		mesh.Combine(parts, true, true);
-		Assert.Equal(new[] { new Vector2(), new Vector2(), new Vector2(), Uv[0], Uv[1], Uv[2] }, mesh.uv2);
-
-		mesh.Combine(parts, false, true);
-		Assert.Equal(Uv, mesh.uv2);
+		foreach (bool merge in new[] { true, false })
+		{
+			mesh.Combine(parts, merge, true);
+			Assert.Equal(new[] { default, default, default, Uv[0], Uv[1], Uv[2] }, mesh.uv2);
+			Assert.Equal(merge ? 6 : 0, mesh.uv.Length);
+		}
 	}
 }
