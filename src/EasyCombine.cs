@@ -7,7 +7,7 @@ namespace ch.zentafen.Combine
 		/// no data, returns default values for each vertex that the indices reach, so that merged
 		/// attributes line up with the vertices.
 		/// </summary>
-		public static T[] GetVertextData<T>(T[] data, int[] indices)
+		public static T[] GetVertexData<T>(T[] data, int[] indices)
 		{
 			if (indices == null || (data != null && data.Length > 0)) { return data; }
 			int count = 0;

@@ -31,18 +31,18 @@ namespace ch.zentafen.Combine
 				var msh = meshTransform.Mesh;
 
 				int[] indices = null;
-				// Triangle indices are passed to GetVertextData only when merge is true; otherwise
+				// Triangle indices are passed to GetVertexData only when merge is true; otherwise
 				// it gets null.
 				if (merge) { indices = msh.triangles; }
 			
-				var _vertices = EasyCombine.GetVertextData<Vector3>(msh.vertices, indices);
-				var _normals = EasyCombine.GetVertextData<Vector3>(msh.normals, indices);
-				var _tangents = EasyCombine.GetVertextData<Vector4>(msh.tangents, indices);
-				var _uv1 = EasyCombine.GetVertextData<Vector2>(msh.uv, indices);
-				var _uv2 = EasyCombine.GetVertextData<Vector2>(msh.uv2, indices);
-				var _uv3 = EasyCombine.GetVertextData<Vector2>(msh.uv3, indices);
-				var _uv4 = EasyCombine.GetVertextData<Vector2>(msh.uv4, indices);
-				var _colors = EasyCombine.GetVertextData<Color>(msh.colors, indices);
+				var _vertices = EasyCombine.GetVertexData<Vector3>(msh.vertices, indices);
+				var _normals = EasyCombine.GetVertexData<Vector3>(msh.normals, indices);
+				var _tangents = EasyCombine.GetVertexData<Vector4>(msh.tangents, indices);
+				var _uv1 = EasyCombine.GetVertexData<Vector2>(msh.uv, indices);
+				var _uv2 = EasyCombine.GetVertexData<Vector2>(msh.uv2, indices);
+				var _uv3 = EasyCombine.GetVertexData<Vector2>(msh.uv3, indices);
+				var _uv4 = EasyCombine.GetVertexData<Vector2>(msh.uv4, indices);
+				var _colors = EasyCombine.GetVertexData<Color>(msh.colors, indices);
 				var _triangels = msh.triangles;
 
 				TransformVertices(_vertices, meshTransform.LocalToWorld);
