@@ -21,7 +21,7 @@ namespace ch.zentafen.Combine
 			var uv3 = new List<Vector2>();
 			var uv4 = new List<Vector2>();
 			var colors = new List<Color>();
-			var triangels = new List<int>();
+			var triangles = new List<int>();
 
 			Debug.Log("meshes: " + meshes.Length);
 
@@ -43,12 +43,12 @@ namespace ch.zentafen.Combine
 				var _uv3 = EasyCombine.GetVertexData<Vector2>(msh.uv3, indices);
 				var _uv4 = EasyCombine.GetVertexData<Vector2>(msh.uv4, indices);
 				var _colors = EasyCombine.GetVertexData<Color>(msh.colors, indices);
-				var _triangels = msh.triangles;
+				var _triangles = msh.triangles;
 
 				TransformVertices(_vertices, meshTransform.LocalToWorld);
 				// Indices are shifted past the vertices already gathered: after a 100-vertex mesh,
 				// index 0 becomes 100.
-				OffsetTriangles(_triangels, offset);
+				OffsetTriangles(_triangles, offset);
 
 				AddRange(vertices, _vertices);
 				AddRange(normals, _normals, vertices.Count);
@@ -59,7 +59,7 @@ namespace ch.zentafen.Combine
 				AddRange(uv4, _uv4, vertices.Count);
 				AddRange(colors, _colors, vertices.Count);
 
-				AddRange(triangels, _triangels);
+				AddRange(triangles, _triangles);
 
 
 				offset += msh.vertexCount;
@@ -79,7 +79,7 @@ namespace ch.zentafen.Combine
 			mesh.uv3 = uv3.ToArray();
 			mesh.uv4 = uv4.ToArray();
 			mesh.colors = colors.ToArray();
-			mesh.triangles = triangels.ToArray();
+			mesh.triangles = triangles.ToArray();
 
 			Debug.Log(" mesh.vertices: " + mesh.vertexCount);
 			mesh.Optimize();
